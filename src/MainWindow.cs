@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Security;
 namespace PSTConverterWizard
 {
-	public class MainWindow : System.Windows.Forms.Form
+	public partial class MainWindow : System.Windows.Forms.Form
 	{
 		public string strInstallationPath = "";
 		private void addEntryInLogFile(string strText)
