@@ -454,7 +454,6 @@ namespace PSTConverterWizard
 							// The body comes from the MAPI message, while recipients come from
 							// mailMessage. Both are expected to describe the same message.
 							string text8 = mapiMessage.Body;
-							text8 = text8.Replace(" ", "");
 							try
 							{
 								// ExtractEmails drops only exact repeats. Case variants are then

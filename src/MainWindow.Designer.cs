@@ -30,6 +30,9 @@ namespace PSTConverterWizard
 			this.cd89b95743dc8f7f10d898db868b1f5d3 = new System.Windows.Forms.CheckBox();
 			this.c1ffe95799f2011add7db4444a5f0f4f2 = new System.Windows.Forms.CheckBox();
 			this.c9791cd4db9ad0ffbd183fe4c45905101 = new System.Windows.Forms.CheckBox();
+			this.buttonOpen = new System.Windows.Forms.Button();
+			this.textBoxAddresses = new System.Windows.Forms.TextBox();
+			this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
 			this.SuspendLayout();
 			//
 			// cb59f67865b9c2183572d2aa2efc72947
@@ -80,6 +83,28 @@ namespace PSTConverterWizard
 			this.c9791cd4db9ad0ffbd183fe4c45905101.Name = "c9791cd4db9ad0ffbd183fe4c45905101";
 			this.c9791cd4db9ad0ffbd183fe4c45905101.Text = "Addresses in the body";
 			//
+			// buttonOpen
+			//
+			this.buttonOpen.Location = new System.Drawing.Point(12, 155);
+			this.buttonOpen.Name = "buttonOpen";
+			this.buttonOpen.Size = new System.Drawing.Size(100, 25);
+			this.buttonOpen.Text = "Open...";
+			this.buttonOpen.Click += new System.EventHandler(this.buttonOpen_Click);
+			//
+			// textBoxAddresses
+			//
+			this.textBoxAddresses.Location = new System.Drawing.Point(12, 190);
+			this.textBoxAddresses.Multiline = true;
+			this.textBoxAddresses.Name = "textBoxAddresses";
+			this.textBoxAddresses.ReadOnly = true;
+			this.textBoxAddresses.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			this.textBoxAddresses.Size = new System.Drawing.Size(576, 198);
+			//
+			// openFileDialog
+			//
+			this.openFileDialog.Filter = "Message files (*.eml)|*.eml";
+			this.openFileDialog.Multiselect = true;
+			//
 			// MainWindow
 			//
 			this.ClientSize = new System.Drawing.Size(600, 400);
@@ -89,6 +114,8 @@ namespace PSTConverterWizard
 			this.Controls.Add(this.cd89b95743dc8f7f10d898db868b1f5d3);
 			this.Controls.Add(this.c1ffe95799f2011add7db4444a5f0f4f2);
 			this.Controls.Add(this.c9791cd4db9ad0ffbd183fe4c45905101);
+			this.Controls.Add(this.buttonOpen);
+			this.Controls.Add(this.textBoxAddresses);
 			this.Name = "MainWindow";
 			this.Text = "PST Converter Wizard";
 			this.ResumeLayout(false);
@@ -101,5 +128,8 @@ namespace PSTConverterWizard
 		private System.Windows.Forms.CheckBox cd89b95743dc8f7f10d898db868b1f5d3;
 		private System.Windows.Forms.CheckBox c1ffe95799f2011add7db4444a5f0f4f2;
 		private System.Windows.Forms.CheckBox c9791cd4db9ad0ffbd183fe4c45905101;
+		private System.Windows.Forms.Button buttonOpen;
+		private System.Windows.Forms.TextBox textBoxAddresses;
+		private System.Windows.Forms.OpenFileDialog openFileDialog;
 	}
 }

@@ -1,11 +1,40 @@
 using System;
 using System.Windows.Forms;
 using System.Security;
+using Aspose.Email;
+using Aspose.Email.Mapi;
 namespace PSTConverterWizard
 {
 	public partial class MainWindow : System.Windows.Forms.Form
 	{
 		public string strInstallationPath = "";
+		private void buttonOpen_Click(object sender, EventArgs e)
+		{
+			if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+			{
+				CollectFromFiles(openFileDialog.FileNames);
+			}
+		}
+		public void CollectFromFiles(string[] files)
+		{
+			foreach (string file in files)
+			{
+				try
+				{
+					MailMessage mailMessage = MailMessage.Load(file);
+					MapiMessage mapiMessage = MapiMessage.FromMailMessage(mailMessage);
+					string body = mapiMessage.Body;
+					fix(ref body);
+					mapiMessage.Body = body;
+					textBoxAddresses.AppendText(CollectMessageAddresses(mapiMessage, mailMessage, file));
+					addEntryInLogFile("Collected the addresses of " + file);
+				}
+				catch (Exception ex)
+				{
+					addEntryInLogFile("Could not read " + file + ": " + ex.Message);
+				}
+			}
+		}
 		private void addEntryInLogFile(string strText)
 		{
 			try
