@@ -104,7 +104,7 @@ namespace PSTConverterWizard
                         input = input.Replace("&Auml;", "&#196;");
                         input = input.Replace("&Aring;", "&#197;");
                         input = input.Replace("&AElig;", "&#198;");
-                        input = input.Replace("&Ccedil;", "");
+                        input = input.Replace("&Ccedil;", "&#199;");
                         input = input.Replace("&Egrave;", "&#200;");
                         input = input.Replace("&Eacute;", "&#201;");
                         input = input.Replace("&Ecirc;", "&#202;");
@@ -146,8 +146,8 @@ namespace PSTConverterWizard
                         input = input.Replace("&icirc;", "&#238;");
                         input = input.Replace("&iuml;", "&#239;");
                         input = input.Replace("&eth;", "&#240;");
-                        input = input.Replace("&ntilde;", "");
-                        input = input.Replace("&ograve;", "");
+                        input = input.Replace("&ntilde;", "&#241;");
+                        input = input.Replace("&ograve;", "&#242;");
                         input = input.Replace("&oacute;", "&#243;");
                     }
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using ExtractorAdmin;
 using PSTConverterWizard;
@@ -41,6 +42,17 @@ namespace PSTConverterWizard.Tests
 				List<string> emails = window.ExtractEmails("From ann@example.com to bob@example.org, again ann@example.com.");
 				Assert.Equal(new[] { "ann@example.com", "bob@example.org" }, emails);
 			}
+		}
+
+		[Fact]
+		public void FixTurnsTheNamedEntitiesIntoNumericReferences()
+		{
+			object[] text = { "&lt;p&gt;Fran&Ccedil;ois &amp; Espa&ntilde;a &ograve; http:\\\\x" };
+			using (MainWindow window = new MainWindow())
+			{
+				typeof(MainWindow).GetMethod("fix", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, text);
+			}
+			Assert.Equal("p\r\nFran&#199;ois & Espa&#241;a &#242; http:\\\\x", text[0]);
 		}
 
 		[Fact]
