@@ -23,7 +23,7 @@ namespace Aspose.Email
 				To = Addresses(message.To),
 				CC = Addresses(message.Cc),
 				Bcc = Addresses(message.Bcc),
-				From = from == null ? new MailAddress("", "") : new MailAddress(from.Address, from.Name),
+				From = new MailAddress(from?.Address, from?.Name),
 				Body = message.TextBody ?? message.HtmlBody ?? ""
 			};
 		}
