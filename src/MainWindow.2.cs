@@ -29,7 +29,6 @@ namespace PSTConverterWizard
                         // Each Replace runs once over the whole string, in the order listed. A
                         // later line sees what earlier lines produced, so reordering changes the
                         // result.
-                        input = input.Replace("&lt;", "");
                         input = input.Replace("&quot;", "\"");
                         // "zzgg" is a placeholder that protects adjacent close/open pairs from the
                         // blanket "&gt;" to line-break step below. Both placeholder steps must
@@ -153,16 +152,16 @@ namespace PSTConverterWizard
                 }
                 else
                 {
-                    // The check uses "> 0", so a "&#223;" starting at index 0 does not count. It
+                    // This check finds a "&#223;" anywhere, at index 0 too. It
                     // also runs only when neither "&lt;" nor "&gt;" was found above.
-                    if (input.IndexOf("&#223;", 0) > 0)
+                    if (input.IndexOf("&#223;", 0) >= 0)
                     {
                         // This branch follows the same one-pass, in-order rule. Its outputs are
                         // not re-scanned by the lines that produced them. For example, the
                         // "&ograve;" written here stays as it is, because no later line in this
                         // branch replaces "&ograve;".
                         input = input.Replace("&lt;", "&ograve;");
-                        input = input.Replace("&quot;", "&#193;");
+                        input = input.Replace("&quot;", "\"");
                         input = input.Replace("&gt;&lt;", "&#194;");
                         input = input.Replace("&gt;&#xD;&#xA;", "&#195;");
                         input = input.Replace("&gt;", "&#196;");
@@ -171,75 +170,73 @@ namespace PSTConverterWizard
                         input = input.Replace("zzgg", "&#197;");
                         input = input.Replace("&lt;", "&#198;");
                         input = input.Replace("&gt;", "&#200;");
-                        input = input.Replace("&amp;", "&#201;");
-                        input = input.Replace("&quot;", "&#202;");
-                        input = input.Replace("&#39;", "&#203;");
-                        input = input.Replace("&#xD;\n", "&#204;");
+                        input = input.Replace("&amp;", "&");
+                        input = input.Replace("&quot;", "\"");
+                        input = input.Replace("&#39;", "'");
+                        input = input.Replace("&#xD;\n", "\r\n");
                         // This runs after the "&#xD;\n" step above, so only carriage-return
                         // references not followed by "\n" are removed here.
                         input = input.Replace("&#xD;", "");
-                        input = input.Replace("&#160;", "&#208;");
-                        input = input.Replace("&apos;", "&#209;");
-                        input = input.Replace("&euro;", "&#210;");
-                        input = input.Replace("&nbsp;", "&#211;");
-                        input = input.Replace("&iexcl;", "&#212;");
-                        input = input.Replace("&cent;", "&#213;");
-                        input = input.Replace("&pound;", "");
-                        input = input.Replace("&curren;", "&#215;");
-                        input = input.Replace("&yen;", "&#216;");
-                        input = input.Replace("&brvbar;", "&#185;");
-                        input = input.Replace("&sect;", "&#217;");
-                        input = input.Replace("&uml;", "&#218;");
-                        input = input.Replace("&copy;", "&#219;");
-                        input = input.Replace("&ordf;", "&#220;");
-                        input = input.Replace("&laquo;", "&#221;");
-                        input = input.Replace("&not;", "&#222;");
-                        input = input.Replace("&shy;", "&#223;");
-                        input = input.Replace("&reg;", "&ograve;");
-                        input = input.Replace("&macr;", "&#225;");
-                        input = input.Replace("&deg;", "&#226;");
-                        input = input.Replace("&plusmn;", "&#227;");
-                        input = input.Replace("&sup2;", "&#228;");
-                        input = input.Replace("&sup3;", "&#229;");
-                        input = input.Replace("&acute;", "&#230;");
-                        input = input.Replace("&micro;", "");
-                        input = input.Replace("&para;", "&#232;");
-                        input = input.Replace("&middot;", "&#233;");
-                        input = input.Replace("&cedil;", "&#234;");
-                        input = input.Replace("&sup1;", "&#235;");
-                        input = input.Replace("&ordm;", "&#236;");
-                        input = input.Replace("&raquo;", "&#239;");
-                        input = input.Replace("&frac14;", "");
-                        input = input.Replace("&frac12;", "");
-                        input = input.Replace("&frac34;", "");
-                        input = input.Replace("&iquest;", "");
-                        input = input.Replace("&Agrave;", "");
-                        input = input.Replace("&Aacute;", "");
-                        input = input.Replace("&Acirc;", "");
-                        input = input.Replace("&Atilde;", "'");
-                        input = input.Replace("&Auml;", "");
-                        input = input.Replace("&Aring;", "");
+                        input = input.Replace("&#160;", "");
+                        input = input.Replace("&apos;", "'");
+                        input = input.Replace("&euro;", "&#8364;");
+                        input = input.Replace("&nbsp;", " ");
+                        input = input.Replace("&iexcl;", "&#161;");
+                        input = input.Replace("&cent;", "&#162;");
+                        input = input.Replace("&pound;", "&#163;");
+                        input = input.Replace("&curren;", "&#164;");
+                        input = input.Replace("&yen;", "&#165;");
+                        input = input.Replace("&brvbar;", "&#166;");
+                        input = input.Replace("&sect;", "&#167;");
+                        input = input.Replace("&uml;", "&#168;");
+                        input = input.Replace("&copy;", "&#169;");
+                        input = input.Replace("&ordf;", "&#170;");
+                        input = input.Replace("&laquo;", "&#171;");
+                        input = input.Replace("&not;", "&#172;");
+                        input = input.Replace("&shy;", "&#173;");
+                        input = input.Replace("&reg;", "&#174;");
+                        input = input.Replace("&macr;", "&#175;");
+                        input = input.Replace("&deg;", "&#176;");
+                        input = input.Replace("&plusmn;", "&#177;");
+                        input = input.Replace("&sup2;", "&#178;");
+                        input = input.Replace("&sup3;", "&#179;");
+                        input = input.Replace("&acute;", "&#180;");
+                        input = input.Replace("&micro;", "&#181;");
+                        input = input.Replace("&para;", "&#182;");
+                        input = input.Replace("&middot;", "&#183;");
+                        input = input.Replace("&cedil;", "&#184;");
+                        input = input.Replace("&sup1;", "&#185;");
+                        input = input.Replace("&ordm;", "&#186;");
+                        input = input.Replace("&raquo;", "&#187;");
+                        input = input.Replace("&frac14;", "&#188;");
+                        input = input.Replace("&frac12;", "&#189;");
+                        input = input.Replace("&frac34;", "&#190;");
+                        input = input.Replace("&iquest;", "&#191;");
+                        input = input.Replace("&Agrave;", "&#192;");
+                        input = input.Replace("&Aacute;", "&#193;");
+                        input = input.Replace("&Acirc;", "&#194;");
+                        input = input.Replace("&Atilde;", "&#195;");
+                        input = input.Replace("&Auml;", "&#196;");
+                        input = input.Replace("&Aring;", "&#197;");
                         input = input.Replace("&AElig;", "&#198;");
-                        input = input.Replace("&Ccedil;", "");
-                        input = input.Replace("&Egrave;", "");
-                        input = input.Replace("&Eacute;", "");
-                        input = input.Replace("&Ecirc;", "");
-                        input = input.Replace("&Euml;", "");
-                        input = input.Replace("&Igrave;", "");
-                        input = input.Replace("&Iacute;", "");
-                        input = input.Replace("&Icirc;", "");
-                        input = input.Replace("&Iuml;", "");
-                        input = input.Replace("&ETH;", "&#170;");
-                        input = input.Replace("&Ntilde;", "");
-                        input = input.Replace("&Ograve;", "");
-                        input = input.Replace("&Oacute;", "");
+                        input = input.Replace("&Ccedil;", "&#199;");
+                        input = input.Replace("&Egrave;", "&#200;");
+                        input = input.Replace("&Eacute;", "&#201;");
+                        input = input.Replace("&Ecirc;", "&#202;");
+                        input = input.Replace("&Euml;", "&#203;");
+                        input = input.Replace("&Igrave;", "&#204;");
+                        input = input.Replace("&Iacute;", "&#205;");
+                        input = input.Replace("&Icirc;", "&#206;");
+                        input = input.Replace("&Iuml;", "&#207;");
+                        input = input.Replace("&ETH;", "&#208;");
+                        input = input.Replace("&Ntilde;", "&#209;");
+                        input = input.Replace("&Ograve;", "&#210;");
+                        input = input.Replace("&Oacute;", "&#211;");
                         input = input.Replace("&Ocirc;", "&#212;");
                         input = input.Replace("&Otilde;", "&#213;");
                         input = input.Replace("&Ouml;", "&#214;");
                         input = input.Replace("&times;", "&#215;");
-                        // The "&oacute;" written here is picked up later by the "&oacute;" step in
-                        // this same branch, because that step comes after this one.
-                        input = input.Replace("&Oslash;", "&oacute;");
+                        input = input.Replace("&Oslash;", "&#216;");
                         input = input.Replace("&Ugrave;", "&#217;");
                         input = input.Replace("&Uacute;", "&#218;");
                         input = input.Replace("&Ucirc;", "&#219;");
@@ -250,23 +247,21 @@ namespace PSTConverterWizard
                         input = input.Replace("&agrave;", "&#224;");
                         input = input.Replace("&aacute;", "&#225;");
                         input = input.Replace("&acirc;", "&#226;");
-                        // This output contains the marker the first branch looks for. That has no
-                        // effect during this call, because the branches are exclusive.
-                        input = input.Replace("&atilde;", "http:\\\\");
+                        input = input.Replace("&atilde;", "&#227;");
                         input = input.Replace("&auml;", "&#228;");
                         input = input.Replace("&aring;", "&#229;");
                         input = input.Replace("&aelig;", "&#230;");
                         input = input.Replace("&ccedil;", "&#231;");
-                        input = input.Replace("&egrave;", "");
+                        input = input.Replace("&egrave;", "&#232;");
                         input = input.Replace("&eacute;", "&#233;");
                         input = input.Replace("&ecirc;", "&#234;");
-                        input = input.Replace("&euml;", "&#177;");
+                        input = input.Replace("&euml;", "&#235;");
                         input = input.Replace("&igrave;", "&#236;");
                         input = input.Replace("&iacute;", "&#237;");
                         input = input.Replace("&icirc;", "&#238;");
                         input = input.Replace("&iuml;", "&#239;");
                         input = input.Replace("&eth;", "&#240;");
-                        input = input.Replace("&ntilde;", "&#189;");
+                        input = input.Replace("&ntilde;", "&#241;");
                         // "&laquo;" was already replaced earlier in this branch, so this step
                         // matches only occurrences that later steps could have produced.
                         input = input.Replace("&laquo;", "&#221;");
@@ -280,7 +275,7 @@ namespace PSTConverterWizard
                         input = input.Replace("&uacute;", "&#250;");
                         input = input.Replace("&ucirc;", "&#251;");
                         input = input.Replace("&uuml;", "&#252;");
-                        input = input.Replace("&yacute;", "&#205;");
+                        input = input.Replace("&yacute;", "&#253;");
                         input = input.Replace("&thorn;", "&#254;");
                         // "&eacute;" was already replaced earlier in this branch, so this repeat
                         // finds nothing the earlier step left behind.
