@@ -48,10 +48,9 @@ namespace PSTConverterWizard
 						{
 							string text2 = mapiMessage.SenderEmailAddress;
 							text2 = text2.Replace(" ", "");
-							bool flag = false;
+							bool flag = true;
 							// Values ending in .png, .jpg, .gif or .bmp (any case) are skipped.
-							// Such a value leaves flag false, but the length test below still
-							// decides whether it is written.
+							// Such a value leaves flag true, so it is not written.
 							if (!(text2.Length <= 0 || text2.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 							{
 								string text3 = string.Empty;
@@ -138,7 +137,7 @@ namespace PSTConverterWizard
 								// outside the loop, so if reading a value throws, the previous
 								// recipient's value is still held. That value is usually caught by
 								// the seen-list test.
-								bool flag3 = false;
+								bool flag3 = true;
 								bool flag4 = false;
 								try
 								{
@@ -247,7 +246,7 @@ namespace PSTConverterWizard
 							// flag6.
 							for (int num2 = 0; num2 < mailMessage.CC.Count; num2++)
 							{
-								bool flag5 = false;
+								bool flag5 = true;
 								bool flag6 = false;
 								try
 								{
@@ -352,7 +351,7 @@ namespace PSTConverterWizard
 							// flag8.
 							for (int num2 = 0; num2 < mailMessage.Bcc.Count; num2++)
 							{
-								bool flag7 = false;
+								bool flag7 = true;
 								bool flag8 = false;
 								try
 								{
