@@ -49,10 +49,11 @@ namespace PSTConverterWizard.Tests
 		{
 			object[] text = { "&lt;p&gt;Fran&Ccedil;ois &amp; Espa&ntilde;a &ograve; http:\\\\x" };
 			object[] sharpS = { "Stra&#223;e &amp; &Eacute;mile" };
+			MethodInfo fix = typeof(MainWindow).GetMethod("fix", BindingFlags.NonPublic | BindingFlags.Instance);
 			using (MainWindow window = new MainWindow())
 			{
-				typeof(MainWindow).GetMethod("fix", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, text);
-				typeof(MainWindow).GetMethod("fix", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, sharpS);
+				fix.Invoke(window, text);
+				fix.Invoke(window, sharpS);
 			}
 			Assert.Equal("<p\r\nFran&#199;ois & Espa&#241;a &#242; http:\\\\x", text[0]);
 			Assert.Equal("Stra&#223;e & &#201;mile", sharpS[0]);
