@@ -38,83 +38,83 @@ namespace PSTConverterWizard
 				// This checkbox gates every section; when it is clear the result is always empty.
 				if (cb59f67865b9c2183572d2aa2efc72947.Checked)
 				{
-					char c = ',';
-					string text = "\r\n";
+					char separator = ',';
+					string lineEnd = "\r\n";
 					// Each section has its own try, so an exception (for example a null sender
 					// address) drops only that section. Lines added by earlier sections are kept.
 					try
 					{
 						if (c101a6e47d9ac4d10a05592844a13cc00.Checked)
 						{
-							string text2 = mapiMessage.SenderEmailAddress;
-							text2 = text2.Replace(" ", "");
-							bool flag = true;
+							string address = mapiMessage.SenderEmailAddress;
+							address = address.Replace(" ", "");
+							bool addressSeen = true;
 							// Values ending in .png, .jpg, .gif or .bmp (any case) are skipped.
-							// Such a value leaves flag true, so it is not written.
-							if (!(text2.Length <= 0 || text2.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
+							// Such a value leaves addressSeen true, so it is not written.
+							if (!(address.Length <= 0 || address.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 							{
-								string text3 = string.Empty;
-								int num = text2.IndexOf(' ');
-								if (num != -1)
+								string firstWord = string.Empty;
+								int spaceIndex = address.IndexOf(' ');
+								if (spaceIndex != -1)
 								{
-									text3 = text2.Substring(0, num);
-									string text4 = "}" + text3 + "{";
-									if (text2.IndexOf(text4, 0, StringComparison.OrdinalIgnoreCase) != -1)
+									firstWord = address.Substring(0, spaceIndex);
+									string bracedFirstWord = "}" + firstWord + "{";
+									if (address.IndexOf(bracedFirstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 									{
-										text2 = text2.Replace(text4, "");
+										address = address.Replace(bracedFirstWord, "");
 									}
 								}
-								flag = false;
+								addressSeen = false;
 								for (int i = 0; i < cf134b99bc1c2ba9935ff0de06570a01d.Count; i++)
 								{
-									string text5 = cf134b99bc1c2ba9935ff0de06570a01d[i];
-									if (text5.IndexOf(text2, 0, StringComparison.OrdinalIgnoreCase) != -1)
+									string seenAddress = cf134b99bc1c2ba9935ff0de06570a01d[i];
+									if (seenAddress.IndexOf(address, 0, StringComparison.OrdinalIgnoreCase) != -1)
 									{
-										flag = true;
+										addressSeen = true;
 										break;
 									}
-									if (text3.Length > 0 && text5.IndexOf(text3, 0, StringComparison.OrdinalIgnoreCase) != -1)
+									if (firstWord.Length > 0 && seenAddress.IndexOf(firstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 									{
-										flag = true;
+										addressSeen = true;
 										break;
 									}
 								}
 							}
-							string text6 = mapiMessage.SenderName;
-							text6 = text6.Replace(" ", "");
-							bool flag2 = false;
+							string name = mapiMessage.SenderName;
+							name = name.Replace(" ", "");
+							bool nameSeen = false;
 							// Names use the same containment rule as addresses. For example, with
 							// "JohnSmith" stored, "Smith" is treated as already seen.
 							for (int i = 0; i < c750cc2eb15e49dc6fecd970859ca4244.Count; i++)
 							{
-								string text7 = c750cc2eb15e49dc6fecd970859ca4244[i];
-								if (text7.IndexOf(text6, 0, StringComparison.OrdinalIgnoreCase) != -1)
+								string seenName = c750cc2eb15e49dc6fecd970859ca4244[i];
+								if (seenName.IndexOf(name, 0, StringComparison.OrdinalIgnoreCase) != -1)
 								{
-									flag2 = true;
+									nameSeen = true;
 									break;
 								}
-								if (text6.Length > 0 && text7.IndexOf(text6, 0, StringComparison.OrdinalIgnoreCase) != -1)
+								if (name.Length > 0 && seenName.IndexOf(name, 0, StringComparison.OrdinalIgnoreCase) != -1)
 								{
-									flag2 = true;
+									nameSeen = true;
 									break;
 								}
 							}
 							// A name is recorded and written only together with a new address. A
 							// known address never outputs its name, even if the name is new.
-							if (!flag && text2.Length > 0)
+							if (!addressSeen && address.Length > 0)
 							{
-								cf134b99bc1c2ba9935ff0de06570a01d.Add(text2);
-								if (!flag2 && text6.Length > 0)
+								cf134b99bc1c2ba9935ff0de06570a01d.Add(address);
+								if (!nameSeen && name.Length > 0)
 								{
-									c750cc2eb15e49dc6fecd970859ca4244.Add(text6);
+									c750cc2eb15e49dc6fecd970859ca4244.Add(name);
 									// The comma is the only separator, and it is not escaped. A
 									// name containing a comma makes the line split into extra
 									// fields.
-									result = result + text2 + c + text6 + text;
+									result = result + address + separator + name + lineEnd;
 								}
 								else
 								{
-									result = result + text2 + text;
+									result = result + address + lineEnd;
 								}
 							}
 						}
@@ -126,50 +126,50 @@ namespace PSTConverterWizard
 					{
 						if (c6d3daad337a85e79cba65c023a8d4a42.Checked)
 						{
-							string text2 = string.Empty;
-							string text6 = string.Empty;
+							string address = string.Empty;
+							string name = string.Empty;
 							// To, CC and Bcc repeat the sender logic per recipient, with separate
 							// try blocks for the address and the display name. A failure reading
 							// the name still lets the address be written, without a name.
-							for (int num2 = 0; num2 < mailMessage.To.Count; num2++)
+							for (int index = 0; index < mailMessage.To.Count; index++)
 							{
-								// The flags are reset per recipient. text2 and text6 are declared
+								// The flags are reset per recipient. address and name are declared
 								// outside the loop, so if reading a value throws, the previous
 								// recipient's value is still held. That value is usually caught by
 								// the seen-list test.
-								bool flag3 = true;
-								bool flag4 = false;
+								bool addressSeen = true;
+								bool nameSeen = false;
 								try
 								{
 									// The recipient's string form is used as the address. Its
 									// exact format depends on Aspose.Email's MailAddress.ToString.
-									text2 = mailMessage.To[num2].ToString();
-									text2 = text2.Replace(" ", "");
-									if (!(text2.Length <= 0 || text2.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
+									address = mailMessage.To[index].ToString();
+									address = address.Replace(" ", "");
+									if (!(address.Length <= 0 || address.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 									{
-										string text3 = string.Empty;
-										int num = text2.IndexOf(' ');
-										if (num != -1)
+										string firstWord = string.Empty;
+										int spaceIndex = address.IndexOf(' ');
+										if (spaceIndex != -1)
 										{
-											text3 = text2.Substring(0, num);
-											string text4 = "}" + text3 + "{";
-											if (text2.IndexOf(text4, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											firstWord = address.Substring(0, spaceIndex);
+											string bracedFirstWord = "}" + firstWord + "{";
+											if (address.IndexOf(bracedFirstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												text2 = text2.Replace(text4, "");
+												address = address.Replace(bracedFirstWord, "");
 											}
 										}
-										flag3 = false;
+										addressSeen = false;
 										for (int i = 0; i < cf134b99bc1c2ba9935ff0de06570a01d.Count; i++)
 										{
-											string text5 = cf134b99bc1c2ba9935ff0de06570a01d[i];
-											if (text5.IndexOf(text2, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											string seenAddress = cf134b99bc1c2ba9935ff0de06570a01d[i];
+											if (seenAddress.IndexOf(address, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag3 = true;
+												addressSeen = true;
 												break;
 											}
-											if (text3.Length > 0 && text5.IndexOf(text3, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											if (firstWord.Length > 0 && seenAddress.IndexOf(firstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag3 = true;
+												addressSeen = true;
 												break;
 											}
 										}
@@ -180,35 +180,35 @@ namespace PSTConverterWizard
 								}
 								try
 								{
-									text6 = mailMessage.To[num2].DisplayName;
-									text6 = text6.Replace(" ", "");
+									name = mailMessage.To[index].DisplayName;
+									name = name.Replace(" ", "");
 									// Display names get the same image-extension filter as
 									// addresses.
-									if (!(text6.Length <= 0 || text6.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || text6.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || text6.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || text6.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
+									if (!(name.Length <= 0 || name.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || name.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || name.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || name.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 									{
-										string text3 = string.Empty;
-										int num = text6.IndexOf(' ');
-										if (num != -1)
+										string firstWord = string.Empty;
+										int spaceIndex = name.IndexOf(' ');
+										if (spaceIndex != -1)
 										{
-											text3 = text6.Substring(0, num);
-											string text4 = "}" + text3 + "{";
-											if (text6.IndexOf(text4, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											firstWord = name.Substring(0, spaceIndex);
+											string bracedFirstWord = "}" + firstWord + "{";
+											if (name.IndexOf(bracedFirstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												text6 = text6.Replace(text4, "");
+												name = name.Replace(bracedFirstWord, "");
 											}
 										}
-										flag4 = false;
+										nameSeen = false;
 										for (int i = 0; i < c750cc2eb15e49dc6fecd970859ca4244.Count; i++)
 										{
-											string text7 = c750cc2eb15e49dc6fecd970859ca4244[i];
-											if (text7.IndexOf(text6, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											string seenName = c750cc2eb15e49dc6fecd970859ca4244[i];
+											if (seenName.IndexOf(name, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag4 = true;
+												nameSeen = true;
 												break;
 											}
-											if (text3.Length > 0 && text7.IndexOf(text3, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											if (firstWord.Length > 0 && seenName.IndexOf(firstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag4 = true;
+												nameSeen = true;
 												break;
 											}
 										}
@@ -217,17 +217,17 @@ namespace PSTConverterWizard
 								catch
 								{
 								}
-								if (!flag3 && text2.Length > 0)
+								if (!addressSeen && address.Length > 0)
 								{
-									cf134b99bc1c2ba9935ff0de06570a01d.Add(text2);
-									if (!flag4 && text6.Length > 0)
+									cf134b99bc1c2ba9935ff0de06570a01d.Add(address);
+									if (!nameSeen && name.Length > 0)
 									{
-										c750cc2eb15e49dc6fecd970859ca4244.Add(text6);
-										result = result + text2 + c + text6 + text;
+										c750cc2eb15e49dc6fecd970859ca4244.Add(name);
+										result = result + address + separator + name + lineEnd;
 									}
 									else
 									{
-										result = result + text2 + text;
+										result = result + address + lineEnd;
 									}
 								}
 							}
@@ -240,43 +240,42 @@ namespace PSTConverterWizard
 					{
 						if (cd89b95743dc8f7f10d898db868b1f5d3.Checked)
 						{
-							string text2 = string.Empty;
-							string text6 = string.Empty;
-							// Same flow as the To section, but for CC recipients, with flag5 and
-							// flag6.
-							for (int num2 = 0; num2 < mailMessage.CC.Count; num2++)
+							string address = string.Empty;
+							string name = string.Empty;
+							// Same flow as the To section, but for CC recipients.
+							for (int index = 0; index < mailMessage.CC.Count; index++)
 							{
-								bool flag5 = true;
-								bool flag6 = false;
+								bool addressSeen = true;
+								bool nameSeen = false;
 								try
 								{
-									text2 = mailMessage.CC[num2].ToString();
-									text2 = text2.Replace(" ", "");
-									if (!(text2.Length <= 0 || text2.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
+									address = mailMessage.CC[index].ToString();
+									address = address.Replace(" ", "");
+									if (!(address.Length <= 0 || address.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 									{
-										string text3 = string.Empty;
-										int num = text2.IndexOf(' ');
-										if (num != -1)
+										string firstWord = string.Empty;
+										int spaceIndex = address.IndexOf(' ');
+										if (spaceIndex != -1)
 										{
-											text3 = text2.Substring(0, num);
-											string text4 = "}" + text3 + "{";
-											if (text2.IndexOf(text4, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											firstWord = address.Substring(0, spaceIndex);
+											string bracedFirstWord = "}" + firstWord + "{";
+											if (address.IndexOf(bracedFirstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												text2 = text2.Replace(text4, "");
+												address = address.Replace(bracedFirstWord, "");
 											}
 										}
-										flag5 = false;
+										addressSeen = false;
 										for (int i = 0; i < cf134b99bc1c2ba9935ff0de06570a01d.Count; i++)
 										{
-											string text5 = cf134b99bc1c2ba9935ff0de06570a01d[i];
-											if (text5.IndexOf(text2, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											string seenAddress = cf134b99bc1c2ba9935ff0de06570a01d[i];
+											if (seenAddress.IndexOf(address, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag5 = true;
+												addressSeen = true;
 												break;
 											}
-											if (text3.Length > 0 && text5.IndexOf(text3, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											if (firstWord.Length > 0 && seenAddress.IndexOf(firstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag5 = true;
+												addressSeen = true;
 												break;
 											}
 										}
@@ -287,33 +286,33 @@ namespace PSTConverterWizard
 								}
 								try
 								{
-									text6 = mailMessage.CC[num2].DisplayName;
-									text6 = text6.Replace(" ", "");
-									if (!(text6.Length <= 0 || text6.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || text6.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || text6.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || text6.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
+									name = mailMessage.CC[index].DisplayName;
+									name = name.Replace(" ", "");
+									if (!(name.Length <= 0 || name.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || name.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || name.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || name.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 									{
-										string text3 = string.Empty;
-										int num = text6.IndexOf(' ');
-										if (num != -1)
+										string firstWord = string.Empty;
+										int spaceIndex = name.IndexOf(' ');
+										if (spaceIndex != -1)
 										{
-											text3 = text6.Substring(0, num);
-											string text4 = "}" + text3 + "{";
-											if (text6.IndexOf(text4, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											firstWord = name.Substring(0, spaceIndex);
+											string bracedFirstWord = "}" + firstWord + "{";
+											if (name.IndexOf(bracedFirstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												text6 = text6.Replace(text4, "");
+												name = name.Replace(bracedFirstWord, "");
 											}
 										}
-										flag6 = false;
+										nameSeen = false;
 										for (int i = 0; i < c750cc2eb15e49dc6fecd970859ca4244.Count; i++)
 										{
-											string text7 = c750cc2eb15e49dc6fecd970859ca4244[i];
-											if (text7.IndexOf(text6, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											string seenName = c750cc2eb15e49dc6fecd970859ca4244[i];
+											if (seenName.IndexOf(name, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag6 = true;
+												nameSeen = true;
 												break;
 											}
-											if (text3.Length > 0 && text7.IndexOf(text3, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											if (firstWord.Length > 0 && seenName.IndexOf(firstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag6 = true;
+												nameSeen = true;
 												break;
 											}
 										}
@@ -322,17 +321,17 @@ namespace PSTConverterWizard
 								catch
 								{
 								}
-								if (!flag5 && text2.Length > 0)
+								if (!addressSeen && address.Length > 0)
 								{
-									cf134b99bc1c2ba9935ff0de06570a01d.Add(text2);
-									if (!flag6 && text6.Length > 0)
+									cf134b99bc1c2ba9935ff0de06570a01d.Add(address);
+									if (!nameSeen && name.Length > 0)
 									{
-										c750cc2eb15e49dc6fecd970859ca4244.Add(text6);
-										result = result + text2 + c + text6 + text;
+										c750cc2eb15e49dc6fecd970859ca4244.Add(name);
+										result = result + address + separator + name + lineEnd;
 									}
 									else
 									{
-										result = result + text2 + text;
+										result = result + address + lineEnd;
 									}
 								}
 							}
@@ -345,43 +344,42 @@ namespace PSTConverterWizard
 					{
 						if (c1ffe95799f2011add7db4444a5f0f4f2.Checked)
 						{
-							string text2 = string.Empty;
-							string text6 = string.Empty;
-							// Same flow as the To section, but for Bcc recipients, with flag7 and
-							// flag8.
-							for (int num2 = 0; num2 < mailMessage.Bcc.Count; num2++)
+							string address = string.Empty;
+							string name = string.Empty;
+							// Same flow as the To section, but for Bcc recipients.
+							for (int index = 0; index < mailMessage.Bcc.Count; index++)
 							{
-								bool flag7 = true;
-								bool flag8 = false;
+								bool addressSeen = true;
+								bool nameSeen = false;
 								try
 								{
-									text2 = mailMessage.Bcc[num2].ToString();
-									text2 = text2.Replace(" ", "");
-									if (!(text2.Length <= 0 || text2.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
+									address = mailMessage.Bcc[index].ToString();
+									address = address.Replace(" ", "");
+									if (!(address.Length <= 0 || address.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 									{
-										string text3 = string.Empty;
-										int num = text2.IndexOf(' ');
-										if (num != -1)
+										string firstWord = string.Empty;
+										int spaceIndex = address.IndexOf(' ');
+										if (spaceIndex != -1)
 										{
-											text3 = text2.Substring(0, num);
-											string text4 = "}" + text3 + "{";
-											if (text2.IndexOf(text4, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											firstWord = address.Substring(0, spaceIndex);
+											string bracedFirstWord = "}" + firstWord + "{";
+											if (address.IndexOf(bracedFirstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												text2 = text2.Replace(text4, "");
+												address = address.Replace(bracedFirstWord, "");
 											}
 										}
-										flag7 = false;
+										addressSeen = false;
 										for (int i = 0; i < cf134b99bc1c2ba9935ff0de06570a01d.Count; i++)
 										{
-											string text5 = cf134b99bc1c2ba9935ff0de06570a01d[i];
-											if (text5.IndexOf(text2, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											string seenAddress = cf134b99bc1c2ba9935ff0de06570a01d[i];
+											if (seenAddress.IndexOf(address, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag7 = true;
+												addressSeen = true;
 												break;
 											}
-											if (text3.Length > 0 && text5.IndexOf(text3, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											if (firstWord.Length > 0 && seenAddress.IndexOf(firstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag7 = true;
+												addressSeen = true;
 												break;
 											}
 										}
@@ -392,33 +390,33 @@ namespace PSTConverterWizard
 								}
 								try
 								{
-									text6 = mailMessage.Bcc[num2].DisplayName;
-									text6 = text6.Replace(" ", "");
-									if (!(text6.Length <= 0 || text6.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || text6.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || text6.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || text6.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
+									name = mailMessage.Bcc[index].DisplayName;
+									name = name.Replace(" ", "");
+									if (!(name.Length <= 0 || name.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || name.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || name.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || name.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 									{
-										string text3 = string.Empty;
-										int num = text6.IndexOf(' ');
-										if (num != -1)
+										string firstWord = string.Empty;
+										int spaceIndex = name.IndexOf(' ');
+										if (spaceIndex != -1)
 										{
-											text3 = text6.Substring(0, num);
-											string text4 = "}" + text3 + "{";
-											if (text6.IndexOf(text4, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											firstWord = name.Substring(0, spaceIndex);
+											string bracedFirstWord = "}" + firstWord + "{";
+											if (name.IndexOf(bracedFirstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												text6 = text6.Replace(text4, "");
+												name = name.Replace(bracedFirstWord, "");
 											}
 										}
-										flag8 = false;
+										nameSeen = false;
 										for (int i = 0; i < c750cc2eb15e49dc6fecd970859ca4244.Count; i++)
 										{
-											string text7 = c750cc2eb15e49dc6fecd970859ca4244[i];
-											if (text7.IndexOf(text6, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											string seenName = c750cc2eb15e49dc6fecd970859ca4244[i];
+											if (seenName.IndexOf(name, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag8 = true;
+												nameSeen = true;
 												break;
 											}
-											if (text3.Length > 0 && text7.IndexOf(text3, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											if (firstWord.Length > 0 && seenName.IndexOf(firstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
-												flag8 = true;
+												nameSeen = true;
 												break;
 											}
 										}
@@ -427,17 +425,17 @@ namespace PSTConverterWizard
 								catch
 								{
 								}
-								if (!flag7 && text2.Length > 0)
+								if (!addressSeen && address.Length > 0)
 								{
-									cf134b99bc1c2ba9935ff0de06570a01d.Add(text2);
-									if (!flag8 && text6.Length > 0)
+									cf134b99bc1c2ba9935ff0de06570a01d.Add(address);
+									if (!nameSeen && name.Length > 0)
 									{
-										c750cc2eb15e49dc6fecd970859ca4244.Add(text6);
-										result = result + text2 + c + text6 + text;
+										c750cc2eb15e49dc6fecd970859ca4244.Add(name);
+										result = result + address + separator + name + lineEnd;
 									}
 									else
 									{
-										result = result + text2 + text;
+										result = result + address + lineEnd;
 									}
 								}
 							}
@@ -452,52 +450,52 @@ namespace PSTConverterWizard
 						{
 							// The body comes from the MAPI message, while recipients come from
 							// mailMessage. Both are expected to describe the same message.
-							string text8 = mapiMessage.Body;
+							string body = mapiMessage.Body;
 							try
 							{
 								// ExtractEmails drops only exact repeats. Case variants are then
 								// filtered by the seen-list test below.
-								List<string> list = ExtractEmails(text8);
-								for (int num2 = 0; num2 < list.Count; num2++)
+								List<string> emails = ExtractEmails(body);
+								for (int index = 0; index < emails.Count; index++)
 								{
 									try
 									{
-										string text2 = list[num2].ToString();
-										text2 = text2.Replace(" ", "");
-										if (!(text2.Length <= 0 || text2.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || text2.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
+										string address = emails[index].ToString();
+										address = address.Replace(" ", "");
+										if (!(address.Length <= 0 || address.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 										{
-											string text3 = string.Empty;
-											int num = text2.IndexOf(' ');
-											if (num != -1)
+											string firstWord = string.Empty;
+											int spaceIndex = address.IndexOf(' ');
+											if (spaceIndex != -1)
 											{
-												text3 = text2.Substring(0, num);
-												string text4 = "}" + text3 + "{";
-												if (text2.IndexOf(text4, 0, StringComparison.OrdinalIgnoreCase) != -1)
+												firstWord = address.Substring(0, spaceIndex);
+												string bracedFirstWord = "}" + firstWord + "{";
+												if (address.IndexOf(bracedFirstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 												{
-													text2 = text2.Replace(text4, "");
+													address = address.Replace(bracedFirstWord, "");
 												}
 											}
-											bool flag9 = false;
+											bool addressSeen = false;
 											for (int i = 0; i < cf134b99bc1c2ba9935ff0de06570a01d.Count; i++)
 											{
-												string text5 = cf134b99bc1c2ba9935ff0de06570a01d[i];
-												if (text5.IndexOf(text2, 0, StringComparison.OrdinalIgnoreCase) != -1)
+												string seenAddress = cf134b99bc1c2ba9935ff0de06570a01d[i];
+												if (seenAddress.IndexOf(address, 0, StringComparison.OrdinalIgnoreCase) != -1)
 												{
-													flag9 = true;
+													addressSeen = true;
 													break;
 												}
-												if (text3.Length > 0 && text5.IndexOf(text3, 0, StringComparison.OrdinalIgnoreCase) != -1)
+												if (firstWord.Length > 0 && seenAddress.IndexOf(firstWord, 0, StringComparison.OrdinalIgnoreCase) != -1)
 												{
-													flag9 = true;
+													addressSeen = true;
 													break;
 												}
 											}
 											// Body addresses are written without a name, and they
 											// never add to the name list.
-											if (!flag9)
+											if (!addressSeen)
 											{
-												cf134b99bc1c2ba9935ff0de06570a01d.Add(text2);
-												result = result + text2 + text;
+												cf134b99bc1c2ba9935ff0de06570a01d.Add(address);
+												result = result + address + lineEnd;
 											}
 										}
 									}
