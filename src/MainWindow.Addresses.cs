@@ -460,7 +460,7 @@ namespace PSTConverterWizard
 								{
 									try
 									{
-										string address = emails[index].ToString();
+										string address = emails[index];
 										address = address.Replace(" ", "");
 										if (!(address.Length <= 0 || address.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) || address.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)))
 										{
